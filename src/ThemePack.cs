@@ -126,7 +126,8 @@ namespace MindFusion.Scheduling.WinForms.Tools.ThemeEditor
 			if (themeProperties.Find("SelectionContinuous", false).ShouldSerializeValue(theme))
 				context.WriteEnum(theme.SelectionContinuous, "SelectionContinuous", root);
 			if (themeProperties.Find("SelectionSelectedElementsStyle", false).ShouldSerializeValue(theme))
-				SaveProperties(theme.SelectionSelectedElementsStyle, root, context);
+				SaveProperties(theme.SelectionSelectedElementsStyle,
+					context.AddChildElement("SelectionSelectedElementsStyle", root), context);
 			if (themeProperties.Find("SelectionStyle", false).ShouldSerializeValue(theme))
 				context.WriteEnum(theme.SelectionStyle, "SelectionStyle", root);
 
