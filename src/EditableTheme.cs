@@ -117,7 +117,6 @@ namespace MindFusion.Scheduling.WinForms.Tools.ThemeEditor
             }
 
             CodeTypeDeclaration themeClass = new CodeTypeDeclaration(_name);
-            themeClass.Attributes = MemberAttributes.Public;
             themeClass.BaseTypes.Add(typeof(Theme));
             themeClass.Members.Add(constructor);
 

@@ -39,6 +39,7 @@ namespace ThemeEditor.Tests
             theme.MonthSettings.Style.TextColor = Color.Blue;
             theme.TimetableSettings.SnapInterval = TimeSpan.FromMinutes(10);
             theme.ResourceViewSettings.HiddenDays = Days.Saturday | Days.Sunday;
+            theme.ItemSettings.Style.Font = new Font(FontFamily.GenericSansSerif, 9f, FontStyle.Bold);
             ThemePackTests.NewTheme(pack, "plain");
             string file = Path.GetTempFileName();
             pack.Save(file);
@@ -60,6 +61,7 @@ namespace ThemeEditor.Tests
             Assert.Equal(Color.Blue, theme.MonthSettings.Style.TextColor);
             Assert.Equal(TimeSpan.FromMinutes(10), theme.TimetableSettings.SnapInterval);
             Assert.Equal(Days.Saturday | Days.Sunday, theme.ResourceViewSettings.HiddenDays);
+            Assert.Equal(FontStyle.Bold, theme.ItemSettings.Style.Font.Style);
         }
 
         [Fact]

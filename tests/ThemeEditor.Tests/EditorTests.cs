@@ -50,6 +50,37 @@ namespace ThemeEditor.Tests
                 Assert.Equal(new SolidBrush(Color.Red), theme.MonthSettings.Style.Brush);
                 Assert.Equal(CalendarView.Timetable, theme.View);
                 Assert.Contains("this.MonthSettings.Style.Brush = new MindFusion.Drawing.SolidBrush(System.Drawing.Color.Red);", source.Text);
+
+                // What Options > Settings does after a change of code provider.
+                mainForm.ThemePack.Options.CodeProviderType = CodeProviderType.VisualBasic;
+                editor.UpdateSourceCode();
+                Assert.Contains("Public Class edited", source.Text);
+                Assert.Contains("Inherits MindFusion.Scheduling.WinForms.Theme", source.Text);
+            }
+        }
+
+        [Fact]
+        public void NewPackClosesTheEditorsAndEmptiesTheList()
+        {
+            using (MainForm mainForm = new MainForm())
+            {
+                ThemePack oldPack = mainForm.ThemePack;
+                EditableTheme theme = ThemePackTests.NewTheme(oldPack, "open");
+                ListView themes = (ListView) Field(mainForm, "_themes");
+                themes.Items.Add("open");
+                mainForm.Show();
+                ThemeCalendar calendar = (ThemeCalendar) Field(OpenEditor(mainForm, "open"), "_calendar");
+                calendar.ItemSettings.ShowClocks = true;
+
+                typeof(MainForm).GetMethod("_menuFileNew_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(mainForm, new object[] { null, null });
+
+                Assert.Empty(mainForm.MdiChildren);
+                Assert.Empty(themes.Items);
+                Assert.NotSame(oldPack, mainForm.ThemePack);
+                Assert.Empty(mainForm.ThemePack.Themes);
+                // A closing editor hands its changes back to its theme.
+                Assert.True(theme.ItemSettings.ShowClocks);
             }
         }
 

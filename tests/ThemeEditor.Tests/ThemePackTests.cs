@@ -78,6 +78,18 @@ namespace ThemeEditor.Tests
         }
 
         [Fact]
+        public void PackOfANewerFormatIsIgnored()
+        {
+            string file = Path.GetTempFileName();
+            File.WriteAllBytes(file, BitConverter.GetBytes(2));
+            ThemePack pack = new ThemePack();
+            NewTheme(pack, "kept");
+            pack.Load(file);
+            Assert.Empty(pack.Themes);
+            Assert.Equal("", pack.FileName);
+        }
+
+        [Fact]
         public void ThemeExportedToXmlImportsWithItsSettings()
         {
             ThemePack pack = new ThemePack();
