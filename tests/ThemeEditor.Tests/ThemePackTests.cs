@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.IO;
-using MindFusion.Drawing;
 using MindFusion.Scheduling.WinForms;
 using MindFusion.Scheduling.WinForms.Tools.ThemeEditor;
 using Xunit;
