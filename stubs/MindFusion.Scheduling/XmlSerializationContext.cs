@@ -115,12 +115,12 @@ namespace MindFusion.Scheduling
 
         private static string ColorToString(Color color)
         {
-            return color.IsNamedColor ? color.Name : "#" + color.ToArgb().ToString("X8");
+            return color.IsEmpty ? "" : color.IsNamedColor ? color.Name : "#" + color.ToArgb().ToString("X8");
         }
 
         private static Color ColorFromString(string text)
         {
-            return text.StartsWith("#") ?
+            return text == "" ? Color.Empty : text.StartsWith("#") ?
                 Color.FromArgb(int.Parse(text.Substring(1), NumberStyles.HexNumber)) : Color.FromName(text);
         }
 

@@ -122,6 +122,8 @@ namespace ThemeEditor.Tests
             Assert.Equal("MMMM", imported.WeekRangeSettings.TitleFormat);
             Assert.Equal(Color.Orange, imported.SelectionSelectedElementsStyle.BorderColor);
             Assert.Equal(new SolidBrush(Color.Purple), imported.SelectionSelectedElementsStyle.Brush);
+            SourceCodeOptions options = new SourceCodeOptions();
+            Assert.Equal(theme.GenerateSourceCode(options), imported.GenerateSourceCode(options));
         }
 
         [Fact]
