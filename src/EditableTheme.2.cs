@@ -415,9 +415,7 @@ namespace MindFusion.Scheduling.WinForms.Tools.ThemeEditor
 			if (!object.Equals(calendar.TimetableSettings.WorkTimeEndHour, _timetableSettings.WorkTimeEndHour)) calendar.TimetableSettings.WorkTimeEndHour = _timetableSettings.WorkTimeEndHour;
 			if (!object.Equals(calendar.TimetableSettings.WorkTimeStartHour, _timetableSettings.WorkTimeStartHour)) calendar.TimetableSettings.WorkTimeStartHour = _timetableSettings.WorkTimeStartHour;
 			if (!object.Equals(calendar.TimetableSettings.ZoomFactor, _timetableSettings.ZoomFactor)) calendar.TimetableSettings.ZoomFactor = _timetableSettings.ZoomFactor;
-            // InfoHeaderBrush is assigned directly, without the clone-or-null pattern used for the
-            // other brushes.
-            if (!object.Equals(calendar.TimetableSettings.InfoHeaderBrush, _timetableSettings.InfoHeaderBrush)) calendar.TimetableSettings.InfoHeaderBrush = _timetableSettings.InfoHeaderBrush;
+            if (!object.Equals(calendar.TimetableSettings.InfoHeaderBrush, _timetableSettings.InfoHeaderBrush))    if (_timetableSettings.InfoHeaderBrush != null) calendar.TimetableSettings.InfoHeaderBrush = _timetableSettings.InfoHeaderBrush.Clone() as MindFusion.Drawing.Brush; else calendar.TimetableSettings.InfoHeaderBrush = null;
             if (!object.Equals(calendar.TimetableSettings.ShowInfoHeader, _timetableSettings.ShowInfoHeader)) calendar.TimetableSettings.ShowInfoHeader = _timetableSettings.ShowInfoHeader;
             if (!object.Equals(calendar.TimetableSettings.InfoHeaderSize, _timetableSettings.InfoHeaderSize)) calendar.TimetableSettings.InfoHeaderSize = _timetableSettings.InfoHeaderSize;
             if (!object.Equals(calendar.TimetableSettings.MaxItemSize, _timetableSettings.MaxItemSize)) calendar.TimetableSettings.MaxItemSize = _timetableSettings.MaxItemSize;

@@ -409,9 +409,7 @@ namespace MindFusion.Scheduling.WinForms.Tools.ThemeEditor
 			_timetableSettings.WorkTimeStartHour = calendar.TimetableSettings.WorkTimeStartHour;
 			_timetableSettings.ZoomFactor = calendar.TimetableSettings.ZoomFactor;
 			
-			// InfoHeaderBrush is assigned directly with no null check, so a null brush is simply
-			// carried over as null.
-			_timetableSettings.InfoHeaderBrush = calendar.TimetableSettings.InfoHeaderBrush;
+			_timetableSettings.InfoHeaderBrush = calendar.TimetableSettings.InfoHeaderBrush == null ? null : calendar.TimetableSettings.InfoHeaderBrush.Clone() as Brush;
 			_timetableSettings.ShowInfoHeader = calendar.TimetableSettings.ShowInfoHeader;
 			_timetableSettings.InfoHeaderSize = calendar.TimetableSettings.InfoHeaderSize;
 			_timetableSettings.MaxItemSize = calendar.TimetableSettings.MaxItemSize;

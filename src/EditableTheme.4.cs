@@ -356,7 +356,10 @@ namespace MindFusion.Scheduling.WinForms.Tools.ThemeEditor
 			_timetableSettings.WorkTimeStartHour = theme.TimetableSettings.WorkTimeStartHour;
 			_timetableSettings.ZoomFactor = theme.TimetableSettings.ZoomFactor;
 
-			_timetableSettings.InfoHeaderBrush = theme.TimetableSettings.InfoHeaderBrush;
+			if (theme.TimetableSettings.InfoHeaderBrush != null)
+				_timetableSettings.InfoHeaderBrush = theme.TimetableSettings.InfoHeaderBrush.Clone() as MindFusion.Drawing.Brush;
+			else
+				_timetableSettings.InfoHeaderBrush = null;
 			_timetableSettings.ShowInfoHeader = theme.TimetableSettings.ShowInfoHeader;
 			_timetableSettings.InfoHeaderSize = theme.TimetableSettings.InfoHeaderSize;
 			_timetableSettings.MaxItemSize = theme.TimetableSettings.MaxItemSize;

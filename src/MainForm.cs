@@ -528,7 +528,7 @@ using System.CodeDom.Compiler;
 			this.DoSave();
 		}
 		
-		private void DoSave()
+		private bool DoSave()
 		{
 			string fileName = _themePack.FileName;
 			// An empty FileName means the pack has never been saved or loaded, so the user is
@@ -537,7 +537,7 @@ using System.CodeDom.Compiler;
 			{
 				SaveFileDialog dialog = new SaveFileDialog();
 				if (dialog.ShowDialog(this) != DialogResult.OK)
-					return;
+					return false;
 				
 				fileName = dialog.FileName;
 			}
@@ -548,6 +548,7 @@ using System.CodeDom.Compiler;
 				form.SaveData();
 			
 			_themePack.Save(fileName);
+			return true;
 		}
 
 		private void _menuFileLoad_Click(object sender, EventArgs e)
@@ -564,13 +565,18 @@ using System.CodeDom.Compiler;
 				DialogResult res = MessageBox.Show(this, "Do you want to save the current theme pack?", "Save", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
 				if (res == DialogResult.Cancel)
 					return;
-				else if (res == DialogResult.Yes)
-					this.DoSave();
+				else if (res == DialogResult.Yes && !this.DoSave())
+					return;
 			}
 			
 			OpenFileDialog dialog = new OpenFileDialog();
 			if (dialog.ShowDialog(this) != DialogResult.OK)
 				return;
+			
+			// The editors of the old themes are closed, as File > New does, before the pack is
+			// replaced.
+			foreach (Form form in this.MdiChildren)
+				form.Close();
 			
 			// The list is rebuilt from the pack after loading, not merged, so no stale names
 			// remain.

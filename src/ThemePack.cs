@@ -59,22 +59,27 @@ namespace MindFusion.Scheduling.WinForms.Tools.ThemeEditor
 			// FileMode.Create truncates an existing file, so a failure after this point leaves a
 			// partial pack on disk.
 			BinaryWriter bw = new BinaryWriter(new FileStream(fileName, FileMode.Create, FileAccess.Write, FileShare.Read));
-			bw.Write(Version);
-			// The order of the header fields written here must match the reads in Load field for
-			// field; the code provider is stored as its int value.
-			bw.Write((int) _options.CodeProviderType);
-			bw.Write(_options.CommonReference);
-			bw.Write(_options.Namespace);
-			bw.Write(_options.OutputFile);
-			bw.Write(_options.PlannerReference);
+			try
+			{
+				bw.Write(Version);
+				// The order of the header fields written here must match the reads in Load field for
+				// field; the code provider is stored as its int value.
+				bw.Write((int) _options.CodeProviderType);
+				bw.Write(_options.CommonReference);
+				bw.Write(_options.Namespace);
+				bw.Write(_options.OutputFile);
+				bw.Write(_options.PlannerReference);
 
-			// The count is written before the themes so Load knows how many EditableTheme records
-			// follow in the same stream.
-			bw.Write(_themes.Count);
-			foreach (EditableTheme theme in _themes)
-				theme.Save(bw.BaseStream);
-
-			bw.Close();
+				// The count is written before the themes so Load knows how many EditableTheme records
+				// follow in the same stream.
+				bw.Write(_themes.Count);
+				foreach (EditableTheme theme in _themes)
+					theme.Save(bw.BaseStream);
+			}
+			finally
+			{
+				bw.Close();
+			}
 		}
 
 		/// <summary>
@@ -344,31 +349,33 @@ namespace MindFusion.Scheduling.WinForms.Tools.ThemeEditor
 			_themes.Clear();
 
 			BinaryReader br = new BinaryReader(new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read));
-			int version = br.ReadInt32();
-			// A pack written by a newer format is ignored without an error.
-			if (version > Version)
+			try
+			{
+				int version = br.ReadInt32();
+				// A pack written by a newer format is ignored without an error.
+				if (version > Version)
+					return;
+
+				// These reads must follow the order in which Save writes the header.
+				_options.CodeProviderType = (CodeProviderType) br.ReadInt32();
+				_options.CommonReference = br.ReadString();
+				_options.Namespace = br.ReadString();
+				_options.OutputFile = br.ReadString();
+				_options.PlannerReference = br.ReadString();
+
+				int count = br.ReadInt32();
+
+				for (int i = 0; i < count; i++)
+				{
+					EditableTheme theme = new EditableTheme();
+					theme.Load(br.BaseStream);
+					_themes.Add(theme);
+				}
+			}
+			finally
 			{
 				br.Close();
-				return;
 			}
-
-			// These reads must follow the order in which Save writes the header.
-			_options.CodeProviderType = (CodeProviderType) br.ReadInt32();
-			_options.CommonReference = br.ReadString();
-			_options.Namespace = br.ReadString();
-			_options.OutputFile = br.ReadString();
-			_options.PlannerReference = br.ReadString();
-
-			int count = br.ReadInt32();
-
-			for (int i = 0; i < count; i++)
-			{
-				EditableTheme theme = new EditableTheme();
-				theme.Load(br.BaseStream);
-				_themes.Add(theme);
-			}
-
-			br.Close();
 			
 			// The file name is taken over only after a complete read.
 			_fileName = fileName;

@@ -1,4 +1,6 @@
+using System;
 using System.Drawing;
+using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using MindFusion.Scheduling.WinForms;
@@ -23,6 +25,32 @@ namespace ThemeEditor.Tests
             typeof(MainForm).GetMethod("EditTheme", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(mainForm, new object[] { theme });
             return (ThemeForm) mainForm.MdiChildren[0];
+        }
+
+        /// <summary>
+        /// Answers the modal dialogs of the next command: a file dialog gets <paramref name="fileName"/>,
+        /// and the button captioned with one of <paramref name="buttons"/> is clicked.
+        /// </summary>
+        private static Timer AnswerDialogs(string fileName, params string[] buttons)
+        {
+            Timer timer = new Timer { Interval = 500 };
+            timer.Tick += delegate
+            {
+                foreach (Form form in Application.OpenForms)
+                {
+                    if (!form.Modal)
+                        continue;
+                    foreach (Control control in form.Controls)
+                        if (control.GetType() == typeof(ComboBox) && ((ComboBox) control).DropDownStyle == ComboBoxStyle.DropDown)
+                            control.Text = fileName;
+                    foreach (Control control in form.Controls)
+                        if (control is Button && Array.IndexOf(buttons, control.Text) >= 0)
+                            ((Button) control).PerformClick();
+                    return;
+                }
+            };
+            timer.Start();
+            return timer;
         }
 
         [Fact]
@@ -82,6 +110,30 @@ namespace ThemeEditor.Tests
                 // A closing editor hands its changes back to its theme.
                 Assert.True(theme.ItemSettings.ShowClocks);
             }
+        }
+
+        [Fact]
+        public void LoadedPackClosesTheEditorsOfTheThemesItReplaces()
+        {
+            string file = Path.GetTempFileName();
+            using (MainForm mainForm = new MainForm())
+            {
+                EditableTheme old = ThemePackTests.NewTheme(mainForm.ThemePack, "loaded");
+                mainForm.ThemePack.Save(file);
+                mainForm.Show();
+                OpenEditor(mainForm, "loaded");
+
+                Timer answers = AnswerDialogs(file, "No", "Open");
+                typeof(MainForm).GetMethod("_menuFileLoad_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(mainForm, new object[] { null, null });
+                answers.Stop();
+
+                Assert.Equal("loaded", ((ListView) Field(mainForm, "_themes")).Items[0].Text);
+                Assert.NotSame(old, mainForm.ThemePack.GetTheme("loaded"));
+                // An editor left open would go on editing the replaced theme.
+                Assert.Empty(mainForm.MdiChildren);
+            }
+            File.Delete(file);
         }
 
         [Fact]
