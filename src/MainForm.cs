@@ -39,7 +39,7 @@ using System.CodeDom.Compiler;
 		private System.Windows.Forms.Label _errorsLabel;
 		private System.Windows.Forms.Button _closeBtn;
 		private System.Windows.Forms.RichTextBox _errorsText;
-		private System.Windows.Forms.MenuItem menuItem3;
+		private System.Windows.Forms.MenuItem _menuSep2;
 		private System.Windows.Forms.MenuItem _menuThemeSave;
 		private System.Windows.Forms.MenuItem _menuThemeLoad;
 		private System.ComponentModel.IContainer components = null;
@@ -98,7 +98,7 @@ using System.CodeDom.Compiler;
 			this._splitter2 = new System.Windows.Forms.Splitter();
 			this._menuThemeSave = new System.Windows.Forms.MenuItem();
 			this._menuThemeLoad = new System.Windows.Forms.MenuItem();
-			this.menuItem3 = new System.Windows.Forms.MenuItem();
+			this._menuSep2 = new System.Windows.Forms.MenuItem();
 			this._themesPanel.SuspendLayout();
 			this._themesTab.SuspendLayout();
 			this._themesPage.SuspendLayout();
@@ -172,7 +172,7 @@ using System.CodeDom.Compiler;
 						   this._menuThemeDelete,
 						   this._menuThemeRename,
 						   this._menuThemeEdit,
-						   this.menuItem3,
+						   this._menuSep2,
 						   this._menuThemeSave,
 						   this._menuThemeLoad});
 			this._menuTheme.Text = "&Theme";
@@ -343,10 +343,10 @@ using System.CodeDom.Compiler;
 			this._menuThemeLoad.Text = "&Load from XML...";
 			this._menuThemeLoad.Click += new System.EventHandler(this._menuThemeLoad_Click);
 			// 
-			// menuItem3
+			// _menuSep2
 			// 
-			this.menuItem3.Index = 4;
-			this.menuItem3.Text = "-";
+			this._menuSep2.Index = 4;
+			this._menuSep2.Text = "-";
 			// 
 			// MainForm
 			// 

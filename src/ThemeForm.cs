@@ -21,7 +21,7 @@ namespace MindFusion.Scheduling.WinForms.Tools.ThemeEditor
         private System.Windows.Forms.TabPage _propertiesPage;
         private System.Windows.Forms.PropertyGrid _properties;
         private System.Windows.Forms.Splitter _splitter1;
-        private System.Windows.Forms.Splitter splitter1;
+        private System.Windows.Forms.Splitter _splitter2;
         private System.Windows.Forms.Button _btnCopyToClipboard;
         private System.Windows.Forms.Panel _sourceCodePanel;
         private EditableTheme _theme;
@@ -152,7 +152,7 @@ namespace MindFusion.Scheduling.WinForms.Tools.ThemeEditor
             this._propertiesPage = new System.Windows.Forms.TabPage();
             this._properties = new System.Windows.Forms.PropertyGrid();
             this._splitter1 = new System.Windows.Forms.Splitter();
-            this.splitter1 = new System.Windows.Forms.Splitter();
+            this._splitter2 = new System.Windows.Forms.Splitter();
             this._btnCopyToClipboard = new System.Windows.Forms.Button();
             this._sourceCodePanel = new System.Windows.Forms.Panel();
             this._sourceCodeTab.SuspendLayout();
@@ -270,14 +270,14 @@ namespace MindFusion.Scheduling.WinForms.Tools.ThemeEditor
             this._splitter1.TabIndex = 11;
             this._splitter1.TabStop = false;
             // 
-            // splitter1
+            // _splitter2
             // 
-            this.splitter1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.splitter1.Location = new System.Drawing.Point(251, 336);
-            this.splitter1.Name = "splitter1";
-            this.splitter1.Size = new System.Drawing.Size(333, 3);
-            this.splitter1.TabIndex = 12;
-            this.splitter1.TabStop = false;
+            this._splitter2.Dock = System.Windows.Forms.DockStyle.Top;
+            this._splitter2.Location = new System.Drawing.Point(251, 336);
+            this._splitter2.Name = "_splitter2";
+            this._splitter2.Size = new System.Drawing.Size(333, 3);
+            this._splitter2.TabIndex = 12;
+            this._splitter2.TabStop = false;
             // 
             // _btnCopyToClipboard
             // 
@@ -303,7 +303,7 @@ namespace MindFusion.Scheduling.WinForms.Tools.ThemeEditor
             this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
             this.ClientSize = new System.Drawing.Size(584, 502);
             this.Controls.Add(this._sourceCodePanel);
-            this.Controls.Add(this.splitter1);
+            this.Controls.Add(this._splitter2);
             this.Controls.Add(this._calendarTab);
             this.Controls.Add(this._splitter1);
             this.Controls.Add(this._propertiesTab);

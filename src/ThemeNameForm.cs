@@ -11,7 +11,7 @@ namespace MindFusion.Scheduling.WinForms.Tools.ThemeEditor
 	{
 		private System.Windows.Forms.Button _btnOk;
 		private System.Windows.Forms.Button _btnCancel;
-		private System.Windows.Forms.Label label1;
+		private System.Windows.Forms.Label _label;
 		private System.Windows.Forms.TextBox _textBox;
 		private System.ComponentModel.Container components = null;
 
@@ -48,7 +48,7 @@ namespace MindFusion.Scheduling.WinForms.Tools.ThemeEditor
             System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(ThemeNameForm));
             this._btnOk = new System.Windows.Forms.Button();
             this._btnCancel = new System.Windows.Forms.Button();
-            this.label1 = new System.Windows.Forms.Label();
+            this._label = new System.Windows.Forms.Label();
             this._textBox = new System.Windows.Forms.TextBox();
             this.SuspendLayout();
             // 
@@ -70,13 +70,13 @@ namespace MindFusion.Scheduling.WinForms.Tools.ThemeEditor
             this._btnCancel.TabIndex = 3;
             this._btnCancel.Text = "Cancel";
             // 
-            // label1
+            // _label
             // 
-            this.label1.Location = new System.Drawing.Point(8, 24);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(120, 16);
-            this.label1.TabIndex = 0;
-            this.label1.Text = "Name:";
+            this._label.Location = new System.Drawing.Point(8, 24);
+            this._label.Name = "_label";
+            this._label.Size = new System.Drawing.Size(120, 16);
+            this._label.TabIndex = 0;
+            this._label.Text = "Name:";
             // 
             // _textBox
             // 
@@ -93,7 +93,7 @@ namespace MindFusion.Scheduling.WinForms.Tools.ThemeEditor
             this.CancelButton = this._btnCancel;
             this.ClientSize = new System.Drawing.Size(304, 126);
             this.Controls.Add(this._textBox);
-            this.Controls.Add(this.label1);
+            this.Controls.Add(this._label);
             this.Controls.Add(this._btnOk);
             this.Controls.Add(this._btnCancel);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
