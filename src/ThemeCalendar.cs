@@ -39,7 +39,6 @@ namespace MindFusion.Scheduling.WinForms.Tools.ThemeEditor
         public override PropertyDescriptorCollection GetProperties(
             ITypeDescriptorContext context, object value, Attribute[] attributes)
         {
-            ThemeCalendar calendar = value as ThemeCalendar;
             PropertyDescriptorCollection basePdc =
                 base.GetProperties(context, value, attributes);
 
@@ -58,12 +57,11 @@ namespace MindFusion.Scheduling.WinForms.Tools.ThemeEditor
                 "WeekRangeSettings"
             };
                  
-            PropertyDescriptor[] propsArray = null;
             // One slot per listed name plus one per synthetic descriptor: 10 + 3 = 13. Adding
             // another synthetic descriptor needs another slot here.
-            propsArray = new PropertyDescriptor[propsToProcess.Length + 1 + 1 + 1];
+            PropertyDescriptor[] propsArray = new PropertyDescriptor[propsToProcess.Length + 1 + 1 + 1];
 
-            int index   = 0;
+            int index = 0;
             // These display names are not Calendar property names. The descriptors map them to
             // Theme, CurrentView and TextRendering on the calendar.
             propsArray[index++] = new BaseThemePropertyDescriptor(typeof(ThemeCalendar), "(BaseTheme)", typeof(ThemeType));
@@ -206,11 +204,11 @@ namespace MindFusion.Scheduling.WinForms.Tools.ThemeEditor
             public override void SetValue(object component, object value)
             {
                 ThemeCalendar calendar = component as ThemeCalendar;
-                TextRenderingHint view = (TextRenderingHint)value;
+                TextRenderingHint hint = (TextRenderingHint)value;
                 if (value == null)
-                    view = TextRenderingHint.SystemDefault;
+                    hint = TextRenderingHint.SystemDefault;
                 if (calendar != null)
-                    calendar.TextRendering = view;
+                    calendar.TextRendering = hint;
                 OnValueChanged(component, EventArgs.Empty);
             }
 

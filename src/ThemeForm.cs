@@ -39,28 +39,24 @@ namespace MindFusion.Scheduling.WinForms.Tools.ThemeEditor
             _calendar.Date = new DateTime(2000, 1, 1);
             _calendar.EndDate = new DateTime(2001, 1, 1);
 
-            Contact c1 = null;
-
-            c1 = new Contact();
-            c1.Name = "contact 1";
-            c1.FirstName = "contact 1";
+            Contact contact = new Contact();
+            contact.Name = "contact 1";
+            contact.FirstName = "contact 1";
             // Each contact goes into both the schedule and the calendar. Items below take their
             // contact from _calendar.Contacts[0], so that list must be filled first.
-            _calendar.Schedule.Contacts.Add(c1);
-            _calendar.Contacts.Add(c1);
+            _calendar.Schedule.Contacts.Add(contact);
+            _calendar.Contacts.Add(contact);
 
-            c1 = new Contact();
-            c1.Name = "contact 2";
-            c1.FirstName = "contact 2";
-            _calendar.Schedule.Contacts.Add(c1);
-            _calendar.Contacts.Add(c1);
+            contact = new Contact();
+            contact.Name = "contact 2";
+            contact.FirstName = "contact 2";
+            _calendar.Schedule.Contacts.Add(contact);
+            _calendar.Contacts.Add(contact);
 
             // Groups the preview by the two contacts added above.
             _calendar.GroupType = GroupType.GroupByContacts;
 
-            Item item = null;
-
-            item = new Appointment();
+            Item item = new Appointment();
             item.StartTime = new DateTime(2000, 1, 1, 2, 0, 0);
             item.EndTime = new DateTime(2000, 1, 1, 4, 0, 0);
             item.HeaderText = "Appointment 1";
@@ -334,7 +330,6 @@ namespace MindFusion.Scheduling.WinForms.Tools.ThemeEditor
         /// Applies to the theme all the settings in the editor.
         /// </summary>
         public void SaveData()
-          
         {
             _theme.Obtain(_calendar);
         }
