@@ -73,8 +73,8 @@ namespace MindFusion.Scheduling.WinForms.Tools.ThemeEditor
 			_listViewSettings.CellSpacing = calendar.ListViewSettings.CellSpacing;
 			// Even-week and odd-week brushes are both optional and null-checked, so a calendar
 			// without alternating week shading yields nulls here, not empty brushes.
-			_listViewSettings.EvenWeeksBrush =  calendar.ListViewSettings.EvenWeeksBrush == null ? null : calendar.ListViewSettings.EvenWeeksBrush.Clone() as Brush;
-			_listViewSettings.GroupHeaderSize =  calendar.ListViewSettings.GroupHeaderSize;
+			_listViewSettings.EvenWeeksBrush = calendar.ListViewSettings.EvenWeeksBrush == null ? null : calendar.ListViewSettings.EvenWeeksBrush.Clone() as Brush;
+			_listViewSettings.GroupHeaderSize = calendar.ListViewSettings.GroupHeaderSize;
 			_listViewSettings.GroupHeaderStyle = calendar.ListViewSettings.GroupHeaderStyle.Clone() as Scheduling.Style;
 			_listViewSettings.HeaderShadowColor = calendar.ListViewSettings.HeaderShadowColor;
 			_listViewSettings.HeaderShadowOffset = calendar.ListViewSettings.HeaderShadowOffset;
@@ -113,7 +113,7 @@ namespace MindFusion.Scheduling.WinForms.Tools.ThemeEditor
 			_listViewSettings.SubHeaderDivisions = calendar.ListViewSettings.SubHeaderDivisions;
 			// NumberOfCells is copied last in this group. If its setter depends on CellUnits or
 			// VisibleCells, those have already been set above.
-			_listViewSettings.NumberOfCells =  calendar.ListViewSettings.NumberOfCells;
+			_listViewSettings.NumberOfCells = calendar.ListViewSettings.NumberOfCells;
 
 			_itemSettings.CapIncompleteSegments = calendar.ItemSettings.CapIncompleteSegments;
 			_itemSettings.EnableDefaultRendering = calendar.ItemSettings.EnableDefaultRendering;
@@ -154,23 +154,23 @@ namespace MindFusion.Scheduling.WinForms.Tools.ThemeEditor
 
 			// Month range settings cover the multi-month view. The header, margin and per-row
 			// layout values are copied so the month grid keeps its shape.
-			_monthRangeSettings.ContentsMargin = calendar.MonthRangeSettings .ContentsMargin;
-			_monthRangeSettings.HeaderHeight  = calendar.MonthRangeSettings .HeaderHeight;
-			_monthRangeSettings.HeaderShadowColor  = calendar.MonthRangeSettings .HeaderShadowColor;
-			_monthRangeSettings.HeaderShadowOffset  = calendar.MonthRangeSettings .HeaderShadowOffset;
-			_monthRangeSettings.HeaderShadowStyle  = calendar.MonthRangeSettings .HeaderShadowStyle;
-			_monthRangeSettings.HeaderSpacing  = calendar.MonthRangeSettings .HeaderSpacing;
-			_monthRangeSettings.HeaderStyle  = calendar.MonthRangeSettings .HeaderStyle;
-			_monthRangeSettings.Margin  = calendar.MonthRangeSettings .Margin;
-			_monthRangeSettings.MonthSpacing  = calendar.MonthRangeSettings .MonthSpacing;
+			_monthRangeSettings.ContentsMargin = calendar.MonthRangeSettings.ContentsMargin;
+			_monthRangeSettings.HeaderHeight = calendar.MonthRangeSettings.HeaderHeight;
+			_monthRangeSettings.HeaderShadowColor = calendar.MonthRangeSettings.HeaderShadowColor;
+			_monthRangeSettings.HeaderShadowOffset = calendar.MonthRangeSettings.HeaderShadowOffset;
+			_monthRangeSettings.HeaderShadowStyle = calendar.MonthRangeSettings.HeaderShadowStyle;
+			_monthRangeSettings.HeaderSpacing = calendar.MonthRangeSettings.HeaderSpacing;
+			_monthRangeSettings.HeaderStyle = calendar.MonthRangeSettings.HeaderStyle;
+			_monthRangeSettings.Margin = calendar.MonthRangeSettings.Margin;
+			_monthRangeSettings.MonthSpacing = calendar.MonthRangeSettings.MonthSpacing;
 			// MonthsPerRow and NumberOfMonths are copied together because between them they decide
 			// the row count. For example, 12 months at 4 per row gives 3 rows.
-			_monthRangeSettings.MonthsPerRow  = calendar.MonthRangeSettings .MonthsPerRow;
-			_monthRangeSettings.NumberOfMonths  = calendar.MonthRangeSettings .NumberOfMonths;
-			_monthRangeSettings.ScrollInterval  = calendar.MonthRangeSettings .ScrollInterval;
-			_monthRangeSettings.Style  = calendar.MonthRangeSettings .Style.Clone() as Scheduling.Style;
-			_monthRangeSettings.TitleFormat  = calendar.MonthRangeSettings .TitleFormat;
-			_monthRangeSettings.TitleSeparator  = calendar.MonthRangeSettings .TitleSeparator;
+			_monthRangeSettings.MonthsPerRow = calendar.MonthRangeSettings.MonthsPerRow;
+			_monthRangeSettings.NumberOfMonths = calendar.MonthRangeSettings.NumberOfMonths;
+			_monthRangeSettings.ScrollInterval = calendar.MonthRangeSettings.ScrollInterval;
+			_monthRangeSettings.Style = calendar.MonthRangeSettings.Style.Clone() as Scheduling.Style;
+			_monthRangeSettings.TitleFormat = calendar.MonthRangeSettings.TitleFormat;
+			_monthRangeSettings.TitleSeparator = calendar.MonthRangeSettings.TitleSeparator;
             _monthRangeSettings.VisibleRows = calendar.MonthRangeSettings.VisibleRows;
 
 			_monthSettings.ContentsMargin = calendar.MonthSettings.ContentsMargin;
@@ -186,35 +186,35 @@ namespace MindFusion.Scheduling.WinForms.Tools.ThemeEditor
 			_monthSettings.DaySettings.Margin = calendar.MonthSettings.DaySettings.Margin;
 			_monthSettings.DaySettings.RotateHeader = calendar.MonthSettings.DaySettings.RotateHeader;
 			_monthSettings.DaySettings.ShowToday = calendar.MonthSettings.DaySettings.ShowToday;
-			_monthSettings.DaySettings.Style =  calendar.MonthSettings.DaySettings.Style.Clone() as Scheduling.Style;
+			_monthSettings.DaySettings.Style = calendar.MonthSettings.DaySettings.Style.Clone() as Scheduling.Style;
 			_monthSettings.DaySettings.TodayColor = calendar.MonthSettings.DaySettings.TodayColor;
 			_monthSettings.DaySettings.TodayFillColor = calendar.MonthSettings.DaySettings.TodayFillColor;
 			_monthSettings.DaySpacing = calendar.MonthSettings.DaySpacing;
-            _monthSettings.HeaderShadowColor = calendar.MonthSettings .HeaderShadowColor;
-            _monthSettings.HeaderShadowOffset = calendar.MonthSettings .HeaderShadowOffset;
-            _monthSettings.HeaderShadowStyle = calendar.MonthSettings .HeaderShadowStyle;
-            _monthSettings.HeaderSpacing = calendar.MonthSettings .HeaderSpacing;
-            _monthSettings.HeaderStyle = calendar.MonthSettings .HeaderStyle;
+            _monthSettings.HeaderShadowColor = calendar.MonthSettings.HeaderShadowColor;
+            _monthSettings.HeaderShadowOffset = calendar.MonthSettings.HeaderShadowOffset;
+            _monthSettings.HeaderShadowStyle = calendar.MonthSettings.HeaderShadowStyle;
+            _monthSettings.HeaderSpacing = calendar.MonthSettings.HeaderSpacing;
+            _monthSettings.HeaderStyle = calendar.MonthSettings.HeaderStyle;
             // Leading and trailing week counts control how many extra weeks surround the month.
             // They are copied as they stand, so zero means no extra weeks in the snapshot as well.
-            _monthSettings.LeadingWeekCount = calendar.MonthSettings .LeadingWeekCount;
-            _monthSettings.MainHeaderHeight = calendar.MonthSettings .MainHeaderHeight;
-            _monthSettings.Margin = calendar.MonthSettings .Margin;
+            _monthSettings.LeadingWeekCount = calendar.MonthSettings.LeadingWeekCount;
+            _monthSettings.MainHeaderHeight = calendar.MonthSettings.MainHeaderHeight;
+            _monthSettings.Margin = calendar.MonthSettings.Margin;
             // Padding days have their own Style, which is cloned like the main month Style so the
             // two can be edited separately.
-            _monthSettings.PaddingDaysStyle = calendar.MonthSettings .PaddingDaysStyle .Clone () as Scheduling .Style ;
-            _monthSettings.RotateWeekHeaderTexts = calendar.MonthSettings .RotateWeekHeaderTexts;
-            _monthSettings.ShowDayOfWeek = calendar.MonthSettings .ShowDayOfWeek;
-            _monthSettings.ShowPaddingDays = calendar.MonthSettings .ShowPaddingDays;
-            _monthSettings.Style = calendar.MonthSettings .Style .Clone () as Scheduling .Style ;
-            _monthSettings.SubHeaderHeight = calendar.MonthSettings .SubHeaderHeight;
-            _monthSettings.TitleFormat = calendar.MonthSettings .TitleFormat;
-            _monthSettings.TrailingWeekCount = calendar.MonthSettings .TrailingWeekCount;
-            _monthSettings.WeekHeaderFormat = calendar.MonthSettings .WeekHeaderFormat;
+            _monthSettings.PaddingDaysStyle = calendar.MonthSettings.PaddingDaysStyle.Clone() as Scheduling.Style;
+            _monthSettings.RotateWeekHeaderTexts = calendar.MonthSettings.RotateWeekHeaderTexts;
+            _monthSettings.ShowDayOfWeek = calendar.MonthSettings.ShowDayOfWeek;
+            _monthSettings.ShowPaddingDays = calendar.MonthSettings.ShowPaddingDays;
+            _monthSettings.Style = calendar.MonthSettings.Style.Clone() as Scheduling.Style;
+            _monthSettings.SubHeaderHeight = calendar.MonthSettings.SubHeaderHeight;
+            _monthSettings.TitleFormat = calendar.MonthSettings.TitleFormat;
+            _monthSettings.TrailingWeekCount = calendar.MonthSettings.TrailingWeekCount;
+            _monthSettings.WeekHeaderFormat = calendar.MonthSettings.WeekHeaderFormat;
             // WeekHeaderStyle is assigned directly. If it is a reference type, it is shared with
             // the calendar rather than copied.
-            _monthSettings.WeekHeaderStyle = calendar.MonthSettings .WeekHeaderStyle;
-            _monthSettings.WeekNumbersHeaderWidth = calendar.MonthSettings .WeekNumbersHeaderWidth;
+            _monthSettings.WeekHeaderStyle = calendar.MonthSettings.WeekHeaderStyle;
+            _monthSettings.WeekNumbersHeaderWidth = calendar.MonthSettings.WeekNumbersHeaderWidth;
 			_monthSettings.CellLayout = calendar.MonthSettings.CellLayout;
 			_monthSettings.HideTrailingWeeks = calendar.MonthSettings.HideTrailingWeeks;
 			_monthSettings.ShowPaddingItems = calendar.MonthSettings.ShowPaddingItems;
@@ -271,7 +271,7 @@ namespace MindFusion.Scheduling.WinForms.Tools.ThemeEditor
 			_resourceViewSettings.MiddleTimelineSettings.NowColor = calendar.ResourceViewSettings.MiddleTimelineSettings.NowColor;
 			_resourceViewSettings.MiddleTimelineSettings.NowFillColor = calendar.ResourceViewSettings.MiddleTimelineSettings.NowFillColor;
 
-			_resourceViewSettings.MinItemSize = calendar.ResourceViewSettings.MinItemSize ;
+			_resourceViewSettings.MinItemSize = calendar.ResourceViewSettings.MinItemSize;
 			_resourceViewSettings.MinResourceLength = calendar.ResourceViewSettings.MinResourceLength;
 			_resourceViewSettings.MinRowSize = calendar.ResourceViewSettings.MinRowSize;
 			_resourceViewSettings.ResourceLengthMethod = calendar.ResourceViewSettings.ResourceLengthMethod;
@@ -296,7 +296,7 @@ namespace MindFusion.Scheduling.WinForms.Tools.ThemeEditor
 			_resourceViewSettings.TopTimelineSettings.Size = calendar.ResourceViewSettings.TopTimelineSettings.Size;
 			_resourceViewSettings.TopTimelineSettings.SpanCellCount = calendar.ResourceViewSettings.TopTimelineSettings.SpanCellCount;
 			_resourceViewSettings.TopTimelineSettings.SpanTexts = calendar.ResourceViewSettings.TopTimelineSettings.SpanTexts;
-			_resourceViewSettings.TopTimelineSettings.Style = calendar.ResourceViewSettings.TopTimelineSettings.Style.Clone() as Scheduling.Style; 
+			_resourceViewSettings.TopTimelineSettings.Style = calendar.ResourceViewSettings.TopTimelineSettings.Style.Clone() as Scheduling.Style;
 			_resourceViewSettings.TopTimelineSettings.TickSize = calendar.ResourceViewSettings.TopTimelineSettings.TickSize;
 			_resourceViewSettings.TopTimelineSettings.Unit = calendar.ResourceViewSettings.TopTimelineSettings.Unit;
 			_resourceViewSettings.TopTimelineSettings.UnitCount = calendar.ResourceViewSettings.TopTimelineSettings.UnitCount;
@@ -314,7 +314,7 @@ namespace MindFusion.Scheduling.WinForms.Tools.ThemeEditor
 			_resourceViewSettings.VisibleStartTime = calendar.ResourceViewSettings.VisibleStartTime;
 			// The weekend style is cloned so weekend shading in the resource view can be edited
 			// without touching the control.
-			_resourceViewSettings.WeekendStyle = calendar.ResourceViewSettings.WeekendStyle.Clone() as Scheduling.Style ;
+			_resourceViewSettings.WeekendStyle = calendar.ResourceViewSettings.WeekendStyle.Clone() as Scheduling.Style;
 
 			_resourceViewSettings.CellOffset = calendar.ResourceViewSettings.CellOffset;
 			_resourceViewSettings.MaxItemSize = calendar.ResourceViewSettings.MaxItemSize;
